@@ -255,9 +255,9 @@ namespace CalleTro.Charts
             var points = pointValues.ActualValues.GetPoints(pointValues);
             var r = 0;
             // r is taken from the gap between the first two points, so even spacing is assumed.
-            // With two or fewer points r stays 0, and the strict comparisons then never match any
+            // With fewer than two points r stays 0, and the strict comparisons then never match any
             // point.
-            if (points.Count() > 2)
+            if (points.Count() >= 2)
             {
                 r = (int)Math.Round((points.ElementAtOrDefault(1).ChartLocation.X - points.ElementAtOrDefault(0).ChartLocation.X) / 2.0);
             }

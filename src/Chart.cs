@@ -60,6 +60,7 @@ namespace CalleTro.Charts
                         Label = " " + Label;
                     }
                 }
+                LabelFont.Dispose();
                 return Label;
             };
 

@@ -215,7 +215,11 @@ namespace CalleTro.Charts
                 main_Grid.UpdateLayout();
                 var line = getlineChartArea(main_Grid);
                 if (line != null)
+                {
+                    // The handler is removed first so each redraw leaves exactly one on the canvas.
+                    line.MouseMove -= line_mousemove;
                     line.MouseMove += line_mousemove;
+                }
             }
             catch (Exception exp)
             {
@@ -224,7 +228,8 @@ namespace CalleTro.Charts
 
         private void TitleChanged()
         {
-            // The font size follows the title column's width. A width of 30 gives 20.
+            // The font size starts from the title column's width (a width of 30 gives 20) and is
+            // then shrunk until the title fits its area.
             tb_Title.FontSize = bd_Title.ActualWidth / 1.5;
             // When the title area is taller than it is wide, the text is turned vertical.
             if (bd_Title.ActualWidth < bd_Title.ActualHeight)
@@ -238,7 +243,10 @@ namespace CalleTro.Charts
                 Height = (float)bd_Title.ActualHeight,
                 Width = (float)bd_Title.ActualWidth
             };
-            var suitFontSize = TextHelper.FontResize(containerSize, tb_Title.Text, new System.Drawing.Font(tb_Title.FontFamily.ToString(), (float)tb_Title.FontSize));
+            var titleFont = new System.Drawing.Font(tb_Title.FontFamily.ToString(), (float)tb_Title.FontSize);
+            var suitFontSize = TextHelper.FontResize(containerSize, tb_Title.Text, titleFont);
+            titleFont.Dispose();
+            tb_Title.FontSize = suitFontSize;
         }
 
         /// <summary>

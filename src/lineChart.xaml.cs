@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using Microsoft.VisualBasic.CompilerServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -119,7 +118,7 @@ namespace CalleTro.Charts
         {
             get
             {
-                return Conversions.ToString(GetValue(TitleNameProperty));
+                return (string)GetValue(TitleNameProperty);
             }
             set
             {
@@ -258,7 +257,7 @@ namespace CalleTro.Charts
         {
             // The sender is the inner canvas hooked in drawChart. Its parent's parent is taken to
             // be the CartesianChart.
-            var cart = (NewLateBinding.LateGet(sender, null, "Parent", new object[] { }, null, null, null) as Canvas).Parent as LiveCharts.Wpf.CartesianChart;
+            var cart = (((Canvas)sender).Parent as Canvas).Parent as LiveCharts.Wpf.CartesianChart;
             var pointValues = cart.Series[0];
             var points = pointValues.ActualValues.GetPoints(pointValues);
             var r = 0;

@@ -25,8 +25,8 @@ namespace CalleTro.Charts.Converters
                 // default size.
                 if(values[0] != DependencyProperty.UnsetValue & values[1] != DependencyProperty.UnsetValue )
                 {
-                    double Width = Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(values[0]);
-                    double Height = Microsoft.VisualBasic.CompilerServices.Conversions.ToDouble(values[1]);
+                    double Width = System.Convert.ToDouble(values[0]);
+                    double Height = System.Convert.ToDouble(values[1]);
 
                     double Size = Width <= Height ? Width : Height;
 

@@ -9,7 +9,6 @@ using LiveCharts;
 using LiveCharts.Wpf.Charts.Base;
 using CalleTro.Charts.DataType;
 using CalleTro.Common;
-using CalleTro.Charts;
 using System.Collections.Generic;
 
 namespace CalleTro.Charts
@@ -38,8 +37,8 @@ namespace CalleTro.Charts
         }
 
         public AxisSettings ChartAxisSettings { set; get; }
-        private LineChart.PointData _LinePoint;
-        private LineChart.PointData LinePoint
+        private PointData _LinePoint;
+        private PointData LinePoint
         {
             get
             {
@@ -49,11 +48,7 @@ namespace CalleTro.Charts
             set
             {
                 _LinePoint = value;
-                // The handler is copied to a local first so an unsubscribe between the check and
-                // the call can't null it.
-                OnMouseMoveGetPointDataEventHandler onMouseMoveGetPointDataEvent = OnMouseMoveGetPointData;
-                if (onMouseMoveGetPointDataEvent != null)
-                    onMouseMoveGetPointDataEvent(this, value);
+                OnMouseMoveGetPointData?.Invoke(this, value);
             }
         }
         chartDatas _Basedatas;
@@ -220,7 +215,7 @@ namespace CalleTro.Charts
                     line.MouseMove += line_mousemove;
                 }
             }
-            catch (Exception exp)
+            catch (Exception)
             {
             }
         }

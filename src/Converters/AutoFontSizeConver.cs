@@ -21,9 +21,8 @@ namespace CalleTro.Charts.Converters
         {
             if (values.Count() >= 2)
             {
-                // The non-short-circuit & still makes both comparisons; unset bindings skip to the
-                // default size.
-                if(values[0] != DependencyProperty.UnsetValue & values[1] != DependencyProperty.UnsetValue )
+                // Unset bindings skip to the default size.
+                if(values[0] != DependencyProperty.UnsetValue && values[1] != DependencyProperty.UnsetValue )
                 {
                     double Width = System.Convert.ToDouble(values[0]);
                     double Height = System.Convert.ToDouble(values[1]);

@@ -31,21 +31,21 @@ namespace CalleTro.Charts
             CartesianChart Chart = new CartesianChart();
 
             // 添加X轴             
-            Axis AxisXTest = new Axis();
-            AxisXTest.ShowLabels = true;
-            AxisXTest.MinValue = AxisSetting.xAxisMinimum;
-            AxisXTest.MaxValue = AxisSetting.xAxisMaximum;
-            Chart.AxisX.Add(AxisXTest);           
+            Axis XAxis = new Axis();
+            XAxis.ShowLabels = true;
+            XAxis.MinValue = AxisSetting.xAxisMinimum;
+            XAxis.MaxValue = AxisSetting.xAxisMaximum;
+            Chart.AxisX.Add(XAxis);           
             
-            Axis AxisYTest = new Axis();
-            AxisYTest.FontSize = 14;
-            AxisYTest.ShowLabels = true;
-            AxisYTest.MinValue = AxisSetting.yAxisMinimum;
-            AxisYTest.MaxValue = AxisSetting.yAxisMaximum;
+            Axis YAxis = new Axis();
+            YAxis.FontSize = 14;
+            YAxis.ShowLabels = true;
+            YAxis.MinValue = AxisSetting.yAxisMinimum;
+            YAxis.MaxValue = AxisSetting.yAxisMaximum;
             // Y labels carry the unit plus four trailing spaces and are left-padded with spaces
             // until they measure at least 150 px in a 14 pt font, so every label has about the
             // same width and the plot area does not shift as values change.
-            AxisYTest.LabelFormatter = x =>
+            YAxis.LabelFormatter = x =>
             {
                 string Label = string.Format("{0}{1}    ", x, AxisSetting.yUnit);
                 System.Drawing.Font LabelFont = new System.Drawing.Font("宋体", 14f, System.Drawing.FontStyle.Regular);
@@ -68,13 +68,13 @@ namespace CalleTro.Charts
             // chart instead of shaded bands.
             AxisSection AxisSectionMin   = new AxisSection {Value = AxisSetting.RangeLineMinimum, SectionWidth = 0, Stroke = new SolidColorBrush(Colors.LightGreen), StrokeThickness = 1 };
             AxisSection AxisSectionMax = new AxisSection { Value = AxisSetting.RangeLineMaximum, SectionWidth = 0, Stroke = new SolidColorBrush(Colors.LightGreen), StrokeThickness = 1 };
-            AxisYTest.Sections = new SectionsCollection { AxisSectionMin, AxisSectionMax };
+            YAxis.Sections = new SectionsCollection { AxisSectionMin, AxisSectionMax };
 
-            Chart.AxisY.Add(AxisYTest);
+            Chart.AxisY.Add(YAxis);
                        
             // The red section sits on the X axis at value 0, so it is drawn as a vertical line
             // where X equals 0.
-            AxisXTest.Sections = new SectionsCollection { new AxisSection {Value = 0, SectionWidth = 0, Stroke = new SolidColorBrush(Colors.Red), StrokeThickness = 1 } };
+            XAxis.Sections = new SectionsCollection { new AxisSection {Value = 0, SectionWidth = 0, Stroke = new SolidColorBrush(Colors.Red), StrokeThickness = 1 } };
 
             Chart.Margin = new Thickness(5);
             // The tooltip is hidden, so hovering over points shows no value popup.

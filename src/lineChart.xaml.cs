@@ -253,8 +253,8 @@ namespace CalleTro.Charts
             // The sender is the inner canvas hooked in drawChart. Its parent's parent is taken to
             // be the CartesianChart.
             var cart = (((Canvas)sender).Parent as Canvas).Parent as LiveCharts.Wpf.CartesianChart;
-            var pointValues = cart.Series[0];
-            var points = pointValues.ActualValues.GetPoints(pointValues);
+            var series = cart.Series[0];
+            var points = series.ActualValues.GetPoints(series);
             var r = 0;
             // r is taken from the gap between the first two points, so even spacing is assumed.
             // With fewer than two points r stays 0, and the strict comparisons then never match any
@@ -318,12 +318,12 @@ namespace CalleTro.Charts
             var p = FindVisualChild<Canvas>(ch);
             for (var i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(p); i++)
             {
-                var elementa = System.Windows.Media.VisualTreeHelper.GetChild(p, i);
+                var element = System.Windows.Media.VisualTreeHelper.GetChild(p, i);
 
                 // Types are matched by full name, so subclasses of TextBlock are skipped.
-                if (elementa != null && string.Compare(elementa.GetType().ToString(), typeof(TextBlock).ToString(), false) == 0)
+                if (element != null && string.Compare(element.GetType().ToString(), typeof(TextBlock).ToString(), false) == 0)
                 {
-                    var tx = elementa as TextBlock;
+                    var tx = element as TextBlock;
                     // Only empty text blocks get the given width.
                     if (string.IsNullOrEmpty(tx.Text))
                         tx.Width = width;
